@@ -1,0 +1,126 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+
+namespace WindowsFormsApp2
+{
+    public partial class Form1 : Form
+    {
+        public string path1; //수정하려는 경로
+        public string path2; //바꿀 이미지 경로
+        public string path3; //전차 이름
+        
+        public Form1()
+        {
+            InitializeComponent();
+
+            
+            pictureBox1.AllowDrop = true;
+
+
+            DirectoryInfo d = new DirectoryInfo(Application.StartupPath);
+            if (!d.Exists)
+            {
+                d.Create();
+            }
+        }
+
+        private void psB_Click(object sender, EventArgs e)
+        {
+            // Every target name is built from path1, path2 and path3, which stay null until both a
+            // folder and an image are chosen; each copy overwrites an existing file.
+            File.Copy(path2, path1 + @"\" + path3 + ".dds", true);
+            File.Copy(path2, path1 + @"\" + path3 + "_proxy_AM.dds", true);
+            File.Copy(path2, path1 + @"\" + path3 + "_tank_proxy_AM.dds", true);
+            File.Copy(path2, path1 + @"\" + path3 + "_Chassis_AM.dds", true);
+            File.Copy(path2, path1 + @"\" + path3 + "_Chassis_01_AM.dds", true);
+            File.Copy(path2, path1 + @"\" + path3 + "_Chassis_02_AM.dds", true);
+            File.Copy(path2, path1 + @"\" + path3 + "_chassis_AM.dds", true);
+            File.Copy(path2, path1 + @"\" + path3 + "_chassis_01_AM.dds", true);
+            File.Copy(path2, path1 + @"\" + path3 + "_chassis_02_AM.dds", true);
+            File.Copy(path2, path1 + @"\" + path3 + "_Guns_AM.dds", true);
+            File.Copy(path2, path1 + @"\" + path3 + "_guns_AM.dds", true);
+            File.Copy(path2, path1 + @"\" + path3 + "_Hull_AM.dds", true);
+            File.Copy(path2, path1 + @"\" + path3 + "_Hull_01_AM.dds", true);
+            File.Copy(path2, path1 + @"\" + path3 + "_Hull_02_AM.dds", true);
+            File.Copy(path2, path1 + @"\" + path3 + "_hull_AM.dds", true);
+            File.Copy(path2, path1 + @"\" + path3 + "_hull_01_AM.dds", true);
+            File.Copy(path2, path1 + @"\" + path3 + "_hull_02_AM.dds", true);            
+            // A failing copy throws and stops the rest, so the files earlier in this list may
+            // already be replaced.
+            File.Copy(path2, path1 + @"\" + path3 + "_Turret_AM.dds", true);
+            File.Copy(path2, path1 + @"\" + path3 + "_Turret_01_AM.dds", true);
+            File.Copy(path2, path1 + @"\" + path3 + "_Turret_01_2_AM.dds", true);
+            File.Copy(path2, path1 + @"\" + path3 + "_Turret_02_AM.dds", true);
+            File.Copy(path2, path1 + @"\" + path3 + "_turret_AM.dds", true);
+            File.Copy(path2, path1 + @"\" + path3 + "_turret_01_AM.dds", true);
+            File.Copy(path2, path1 + @"\" + path3 + "_turret_01_2_AM.dds", true);
+            File.Copy(path2, path1 + @"\" + path3 + "_turret_02_AM.dds", true);
+
+            MessageBox.Show("적용 완료");         
+        }
+
+        private void fSB_Click(object sender, EventArgs e)
+        {
+            DirectoryInfo d = new DirectoryInfo(Application.StartupPath);
+            string sccc = d.FullName;
+            Console.WriteLine("asd " + d.FullName);
+            Console.WriteLine(sccc);
+            // The dialog opens at the startup folder, which the constructor ensures exists.
+            fbd.RootFolder = Environment.SpecialFolder.MyComputer;
+            fbd.SelectedPath = sccc;
+            if (fbd.ShowDialog() == DialogResult.OK)
+            {
+                path1 = fbd.SelectedPath;
+                local.Text = path1;
+
+                // Takes the last path segment as the folder name; a path ending in a backslash
+                // yields an empty name.
+                int s1 = path1.LastIndexOf(@"\") + 1;
+                int s2 = path1.Length;
+                string s3 = path1.Substring(s1, s2 - s1);
+
+                // Keeps everything after the first underscore, e.g. "A12_T34" gives "T34"; with no
+                // underscore IndexOf returns -1, so the whole name is kept.
+                int b1 = s3.IndexOf("_") + 1;
+                int b2 = s3.Length;
+                path3 = s3.Substring(b1, b2 - b1);
+            }
+        }
+
+        private void imgSB_Click(object sender, EventArgs e)
+        {
+
+            if (ofd.ShowDialog() == DialogResult.OK)
+            {
+                // The Image holds the file open while it is displayed.
+                Image bitxmap = Image.FromFile(ofd.FileName);
+                pictureBox1.Image = bitxmap;
+
+                path2 = ofd.FileName;
+
+
+
+            }
+            else
+
+            {
+                MessageBox.Show("이미지를 올려주세요");
+            }
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            // Deletes only files directly in the folder, not subfolders; path1 must already be set
+            // by the folder button.
+            string[] deletefile = Directory.GetFiles(path1);
+            foreach (string a in deletefile)
+                File.Delete(a);
+
+            MessageBox.Show("삭제 완료");
+        }
+    }
+
+    
+}
