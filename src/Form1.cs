@@ -77,7 +77,7 @@ namespace WindowsFormsApp2
 
                 // Takes the last path segment as the folder name; a path ending in a backslash
                 // yields an empty name.
-                int s1 = path1.LastIndexOf(@"\") + 1;
+                int s1 = path1.LastIndexOf(Path.DirectorySeparatorChar) + 1;
                 int s2 = path1.Length;
                 string s3 = path1.Substring(s1, s2 - s1);
 
