@@ -16,6 +16,8 @@ public class Form1Tests
     {
         Application.EnableVisualStyles();
         Application.SetCompatibleTextRenderingDefault(false);
+        // Mono's file dialog falls back to a missing Desktop with a message box the tests can't answer.
+        Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
     }
 
     static T Field<T>(Form1 form, string name) => (T)typeof(Form1).GetField(name, Private).GetValue(form);
