@@ -28,8 +28,13 @@ namespace WindowsFormsApp2
 
         private void psB_Click(object sender, EventArgs e)
         {
-            // Every target name is built from path1, path2 and path3, which stay null until both a
-            // folder and an image are chosen; each copy overwrites an existing file.
+            // Every target name is built from path1, path2 and path3, so nothing is copied until both
+            // a folder and an image are chosen; each copy overwrites an existing file.
+            if (path1 == null || path2 == null)
+            {
+                MessageBox.Show("전차(폴더)와 이미지를 선택해주세요");
+                return;
+            }
             File.Copy(path2, path1 + @"\" + path3 + ".dds", true);
             File.Copy(path2, path1 + @"\" + path3 + "_proxy_AM.dds", true);
             File.Copy(path2, path1 + @"\" + path3 + "_tank_proxy_AM.dds", true);
@@ -94,8 +99,18 @@ namespace WindowsFormsApp2
 
             if (ofd.ShowDialog() == DialogResult.OK)
             {
-                // The Image holds the file open while it is displayed.
-                Image bitxmap = Image.FromFile(ofd.FileName);
+                // The Image holds the file open while it is displayed; a file that is no image is refused.
+                Image bitxmap;
+                try
+                {
+                    bitxmap = Image.FromFile(ofd.FileName);
+                }
+                catch (OutOfMemoryException)
+                {
+                    MessageBox.Show("이미지를 올려주세요");
+                    return;
+                }
+                pictureBox1.Image?.Dispose();
                 pictureBox1.Image = bitxmap;
 
                 path2 = ofd.FileName;
@@ -112,8 +127,13 @@ namespace WindowsFormsApp2
 
         private void button1_Click(object sender, EventArgs e)
         {
-            // Deletes only files directly in the folder, not subfolders; path1 must already be set
-            // by the folder button.
+            // Deletes only files directly in the folder, not subfolders; nothing until the folder
+            // button has set path1.
+            if (path1 == null)
+            {
+                MessageBox.Show("전차(폴더)를 선택해주세요");
+                return;
+            }
             string[] deletefile = Directory.GetFiles(path1);
             foreach (string a in deletefile)
                 File.Delete(a);

@@ -86,6 +86,15 @@ public class Form1Tests
             });
             Assert.Equal(image, form.path2);
             Assert.Equal(new Size(3, 2), Field<PictureBox>(form, "pictureBox1").Image.Size);
+
+            string notImage = Path.Combine(NewFolder("text"), "camo.png");
+            File.WriteAllText(notImage, "not an image");
+            Assert.Contains("MessageBoxForm", Click(form, "imgSB", dialog =>
+            {
+                dialog.Controls.Cast<Control>().Last(c => c.GetType() == typeof(ComboBox)).Text = notImage;
+                ((Button)dialog.AcceptButton).PerformClick();
+            }));
+            Assert.Equal(image, form.path2);
         }
     }
 
@@ -94,6 +103,9 @@ public class Form1Tests
     {
         string folder = NewFolder("KV1"), image = Path.Combine(NewFolder("image"), "camo.dds");
         File.WriteAllBytes(image, new byte[] { 1, 2, 3 });
+        foreach (var unchosen in new[] { new Form1 { path2 = image }, new Form1 { path1 = folder, path3 = "KV1" } })
+            using (unchosen) Assert.Equal(new[] { "MessageBoxForm" }, Click(unchosen, "psB"));
+        Assert.Empty(Directory.GetFiles(folder));
         File.WriteAllText(Path.Combine(folder, "KV1_Hull_AM.dds"), "old");
         using (var form = new Form1 { path1 = folder, path2 = image, path3 = "KV1" })
         {
@@ -117,6 +129,8 @@ public class Form1Tests
         File.WriteAllText(Path.Combine(folder, "KV1.dds"), "a");
         File.WriteAllText(Path.Combine(folder, "notes.txt"), "b");
         File.WriteAllText(Path.Combine(sub, "keep.dds"), "c");
+        using (var unchosen = new Form1())
+            Assert.Equal(new[] { "MessageBoxForm" }, Click(unchosen, "button1"));
         using (var form = new Form1 { path1 = folder })
         {
             Assert.Equal(new[] { "MessageBoxForm" }, Click(form, "button1"));
