@@ -28,8 +28,8 @@ namespace WindowsFormsApp2
 
         private void psB_Click(object sender, EventArgs e)
         {
-            // Every target name is built from path1, path2 and path3, so nothing is copied until both
-            // a folder and an image are chosen; each copy overwrites an existing file.
+            // Every target name is built from path1, path2 and path3, which stay null until both a
+            // folder and an image are chosen; each copy overwrites an existing file.
             if (path1 == null || path2 == null)
             {
                 MessageBox.Show("전차(폴더)와 이미지를 선택해주세요");
@@ -99,7 +99,7 @@ namespace WindowsFormsApp2
 
             if (ofd.ShowDialog() == DialogResult.OK)
             {
-                // The Image holds the file open while it is displayed; a file that is no image is refused.
+                // The Image holds the file open while it is displayed.
                 Image bitxmap;
                 try
                 {
@@ -127,8 +127,8 @@ namespace WindowsFormsApp2
 
         private void button1_Click(object sender, EventArgs e)
         {
-            // Deletes only files directly in the folder, not subfolders; nothing until the folder
-            // button has set path1.
+            // Deletes only files directly in the folder, not subfolders; path1 must already be set
+            // by the folder button.
             if (path1 == null)
             {
                 MessageBox.Show("전차(폴더)를 선택해주세요");
