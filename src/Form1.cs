@@ -7,9 +7,9 @@ namespace WindowsFormsApp2
 {
     public partial class Form1 : Form
     {
-        public string path1; //수정하려는 경로
-        public string path2; //바꿀 이미지 경로
-        public string path3; //전차 이름
+        public string folderPath; //수정하려는 경로
+        public string imagePath; //바꿀 이미지 경로
+        public string tankName; //전차 이름
         
         public Form1()
         {
@@ -28,40 +28,40 @@ namespace WindowsFormsApp2
 
         private void psB_Click(object sender, EventArgs e)
         {
-            // Every target name is built from path1, path2 and path3, which stay null until both a
-            // folder and an image are chosen; each copy overwrites an existing file.
-            if (path1 == null || path2 == null)
+            // Every target name is built from folderPath, imagePath and tankName, which stay null until
+            // both a folder and an image are chosen; each copy overwrites an existing file.
+            if (folderPath == null || imagePath == null)
             {
                 MessageBox.Show("전차(폴더)와 이미지를 선택해주세요");
                 return;
             }
-            File.Copy(path2, path1 + @"\" + path3 + ".dds", true);
-            File.Copy(path2, path1 + @"\" + path3 + "_proxy_AM.dds", true);
-            File.Copy(path2, path1 + @"\" + path3 + "_tank_proxy_AM.dds", true);
-            File.Copy(path2, path1 + @"\" + path3 + "_Chassis_AM.dds", true);
-            File.Copy(path2, path1 + @"\" + path3 + "_Chassis_01_AM.dds", true);
-            File.Copy(path2, path1 + @"\" + path3 + "_Chassis_02_AM.dds", true);
-            File.Copy(path2, path1 + @"\" + path3 + "_chassis_AM.dds", true);
-            File.Copy(path2, path1 + @"\" + path3 + "_chassis_01_AM.dds", true);
-            File.Copy(path2, path1 + @"\" + path3 + "_chassis_02_AM.dds", true);
-            File.Copy(path2, path1 + @"\" + path3 + "_Guns_AM.dds", true);
-            File.Copy(path2, path1 + @"\" + path3 + "_guns_AM.dds", true);
-            File.Copy(path2, path1 + @"\" + path3 + "_Hull_AM.dds", true);
-            File.Copy(path2, path1 + @"\" + path3 + "_Hull_01_AM.dds", true);
-            File.Copy(path2, path1 + @"\" + path3 + "_Hull_02_AM.dds", true);
-            File.Copy(path2, path1 + @"\" + path3 + "_hull_AM.dds", true);
-            File.Copy(path2, path1 + @"\" + path3 + "_hull_01_AM.dds", true);
-            File.Copy(path2, path1 + @"\" + path3 + "_hull_02_AM.dds", true);            
+            File.Copy(imagePath, folderPath + @"\" + tankName + ".dds", true);
+            File.Copy(imagePath, folderPath + @"\" + tankName + "_proxy_AM.dds", true);
+            File.Copy(imagePath, folderPath + @"\" + tankName + "_tank_proxy_AM.dds", true);
+            File.Copy(imagePath, folderPath + @"\" + tankName + "_Chassis_AM.dds", true);
+            File.Copy(imagePath, folderPath + @"\" + tankName + "_Chassis_01_AM.dds", true);
+            File.Copy(imagePath, folderPath + @"\" + tankName + "_Chassis_02_AM.dds", true);
+            File.Copy(imagePath, folderPath + @"\" + tankName + "_chassis_AM.dds", true);
+            File.Copy(imagePath, folderPath + @"\" + tankName + "_chassis_01_AM.dds", true);
+            File.Copy(imagePath, folderPath + @"\" + tankName + "_chassis_02_AM.dds", true);
+            File.Copy(imagePath, folderPath + @"\" + tankName + "_Guns_AM.dds", true);
+            File.Copy(imagePath, folderPath + @"\" + tankName + "_guns_AM.dds", true);
+            File.Copy(imagePath, folderPath + @"\" + tankName + "_Hull_AM.dds", true);
+            File.Copy(imagePath, folderPath + @"\" + tankName + "_Hull_01_AM.dds", true);
+            File.Copy(imagePath, folderPath + @"\" + tankName + "_Hull_02_AM.dds", true);
+            File.Copy(imagePath, folderPath + @"\" + tankName + "_hull_AM.dds", true);
+            File.Copy(imagePath, folderPath + @"\" + tankName + "_hull_01_AM.dds", true);
+            File.Copy(imagePath, folderPath + @"\" + tankName + "_hull_02_AM.dds", true);            
             // A failing copy throws and stops the rest, so the files earlier in this list may
             // already be replaced.
-            File.Copy(path2, path1 + @"\" + path3 + "_Turret_AM.dds", true);
-            File.Copy(path2, path1 + @"\" + path3 + "_Turret_01_AM.dds", true);
-            File.Copy(path2, path1 + @"\" + path3 + "_Turret_01_2_AM.dds", true);
-            File.Copy(path2, path1 + @"\" + path3 + "_Turret_02_AM.dds", true);
-            File.Copy(path2, path1 + @"\" + path3 + "_turret_AM.dds", true);
-            File.Copy(path2, path1 + @"\" + path3 + "_turret_01_AM.dds", true);
-            File.Copy(path2, path1 + @"\" + path3 + "_turret_01_2_AM.dds", true);
-            File.Copy(path2, path1 + @"\" + path3 + "_turret_02_AM.dds", true);
+            File.Copy(imagePath, folderPath + @"\" + tankName + "_Turret_AM.dds", true);
+            File.Copy(imagePath, folderPath + @"\" + tankName + "_Turret_01_AM.dds", true);
+            File.Copy(imagePath, folderPath + @"\" + tankName + "_Turret_01_2_AM.dds", true);
+            File.Copy(imagePath, folderPath + @"\" + tankName + "_Turret_02_AM.dds", true);
+            File.Copy(imagePath, folderPath + @"\" + tankName + "_turret_AM.dds", true);
+            File.Copy(imagePath, folderPath + @"\" + tankName + "_turret_01_AM.dds", true);
+            File.Copy(imagePath, folderPath + @"\" + tankName + "_turret_01_2_AM.dds", true);
+            File.Copy(imagePath, folderPath + @"\" + tankName + "_turret_02_AM.dds", true);
 
             MessageBox.Show("적용 완료");         
         }
@@ -77,20 +77,20 @@ namespace WindowsFormsApp2
             fbd.SelectedPath = sccc;
             if (fbd.ShowDialog() == DialogResult.OK)
             {
-                path1 = fbd.SelectedPath;
-                local.Text = path1;
+                folderPath = fbd.SelectedPath;
+                local.Text = folderPath;
 
                 // Takes the last path segment as the folder name; a path ending in a backslash
                 // yields an empty name.
-                int s1 = path1.LastIndexOf(Path.DirectorySeparatorChar) + 1;
-                int s2 = path1.Length;
-                string s3 = path1.Substring(s1, s2 - s1);
+                int s1 = folderPath.LastIndexOf(Path.DirectorySeparatorChar) + 1;
+                int s2 = folderPath.Length;
+                string s3 = folderPath.Substring(s1, s2 - s1);
 
                 // Keeps everything after the first underscore, e.g. "A12_T34" gives "T34"; with no
                 // underscore IndexOf returns -1, so the whole name is kept.
                 int b1 = s3.IndexOf("_") + 1;
                 int b2 = s3.Length;
-                path3 = s3.Substring(b1, b2 - b1);
+                tankName = s3.Substring(b1, b2 - b1);
             }
         }
 
@@ -113,7 +113,7 @@ namespace WindowsFormsApp2
                 pictureBox1.Image?.Dispose();
                 pictureBox1.Image = bitxmap;
 
-                path2 = ofd.FileName;
+                imagePath = ofd.FileName;
 
 
 
@@ -127,14 +127,14 @@ namespace WindowsFormsApp2
 
         private void button1_Click(object sender, EventArgs e)
         {
-            // Deletes only files directly in the folder, not subfolders; path1 must already be set
+            // Deletes only files directly in the folder, not subfolders; folderPath must already be set
             // by the folder button.
-            if (path1 == null)
+            if (folderPath == null)
             {
                 MessageBox.Show("전차(폴더)를 선택해주세요");
                 return;
             }
-            string[] deletefile = Directory.GetFiles(path1);
+            string[] deletefile = Directory.GetFiles(folderPath);
             foreach (string a in deletefile)
                 File.Delete(a);
 

@@ -62,9 +62,9 @@ public class Form1Tests
                     Field<FolderBrowserDialog>(form, "fbd").SelectedPath = folder;
                     dialog.DialogResult = DialogResult.OK;
                 });
-                Assert.Equal(folder, form.path1);
+                Assert.Equal(folder, form.folderPath);
                 Assert.Equal(folder, Field<TextBox>(form, "local").Text);
-                Assert.Equal(tank, form.path3);
+                Assert.Equal(tank, form.tankName);
             }
         }
     }
@@ -77,14 +77,14 @@ public class Form1Tests
         using (var form = new Form1())
         {
             Assert.Contains("MessageBoxForm", Click(form, "imgSB", dialog => dialog.Close()));
-            Assert.Null(form.path2);
+            Assert.Null(form.imagePath);
 
             Click(form, "imgSB", dialog =>
             {
                 dialog.Controls.Cast<Control>().Last(c => c.GetType() == typeof(ComboBox)).Text = image;
                 ((Button)dialog.AcceptButton).PerformClick();
             });
-            Assert.Equal(image, form.path2);
+            Assert.Equal(image, form.imagePath);
             Assert.Equal(new Size(3, 2), Field<PictureBox>(form, "pictureBox1").Image.Size);
 
             string notImage = Path.Combine(NewFolder("text"), "camo.png");
@@ -94,7 +94,7 @@ public class Form1Tests
                 dialog.Controls.Cast<Control>().Last(c => c.GetType() == typeof(ComboBox)).Text = notImage;
                 ((Button)dialog.AcceptButton).PerformClick();
             }));
-            Assert.Equal(image, form.path2);
+            Assert.Equal(image, form.imagePath);
         }
     }
 
@@ -103,11 +103,11 @@ public class Form1Tests
     {
         string folder = NewFolder("KV1"), image = Path.Combine(NewFolder("image"), "camo.dds");
         File.WriteAllBytes(image, new byte[] { 1, 2, 3 });
-        foreach (var unchosen in new[] { new Form1 { path2 = image }, new Form1 { path1 = folder, path3 = "KV1" } })
+        foreach (var unchosen in new[] { new Form1 { imagePath = image }, new Form1 { folderPath = folder, tankName = "KV1" } })
             using (unchosen) Assert.Equal(new[] { "MessageBoxForm" }, Click(unchosen, "psB"));
         Assert.Empty(Directory.GetFiles(folder));
         File.WriteAllText(Path.Combine(folder, "KV1_Hull_AM.dds"), "old");
-        using (var form = new Form1 { path1 = folder, path2 = image, path3 = "KV1" })
+        using (var form = new Form1 { folderPath = folder, imagePath = image, tankName = "KV1" })
         {
             Assert.Equal(new[] { "MessageBoxForm" }, Click(form, "psB"));
         }
@@ -131,7 +131,7 @@ public class Form1Tests
         File.WriteAllText(Path.Combine(sub, "keep.dds"), "c");
         using (var unchosen = new Form1())
             Assert.Equal(new[] { "MessageBoxForm" }, Click(unchosen, "button1"));
-        using (var form = new Form1 { path1 = folder })
+        using (var form = new Form1 { folderPath = folder })
         {
             Assert.Equal(new[] { "MessageBoxForm" }, Click(form, "button1"));
         }
