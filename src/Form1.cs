@@ -69,12 +69,11 @@ namespace WindowsFormsApp2
         private void fSB_Click(object sender, EventArgs e)
         {
             DirectoryInfo d = new DirectoryInfo(Application.StartupPath);
-            string sccc = d.FullName;
             Console.WriteLine("asd " + d.FullName);
-            Console.WriteLine(sccc);
+            Console.WriteLine(d.FullName);
             // The dialog opens at the startup folder, which the constructor ensures exists.
             fbd.RootFolder = Environment.SpecialFolder.MyComputer;
-            fbd.SelectedPath = sccc;
+            fbd.SelectedPath = d.FullName;
             if (fbd.ShowDialog() == DialogResult.OK)
             {
                 folderPath = fbd.SelectedPath;
@@ -82,15 +81,13 @@ namespace WindowsFormsApp2
 
                 // Takes the last path segment as the folder name; a path ending in a backslash
                 // yields an empty name.
-                int s1 = folderPath.LastIndexOf(Path.DirectorySeparatorChar) + 1;
-                int s2 = folderPath.Length;
-                string s3 = folderPath.Substring(s1, s2 - s1);
+                int nameStart = folderPath.LastIndexOf(Path.DirectorySeparatorChar) + 1;
+                string folderName = folderPath.Substring(nameStart, folderPath.Length - nameStart);
 
                 // Keeps everything after the first underscore, e.g. "A12_T34" gives "T34"; with no
                 // underscore IndexOf returns -1, so the whole name is kept.
-                int b1 = s3.IndexOf("_") + 1;
-                int b2 = s3.Length;
-                tankName = s3.Substring(b1, b2 - b1);
+                int tankNameStart = folderName.IndexOf("_") + 1;
+                tankName = folderName.Substring(tankNameStart, folderName.Length - tankNameStart);
             }
         }
 
