@@ -97,10 +97,10 @@ namespace WindowsFormsApp2
             if (ofd.ShowDialog() == DialogResult.OK)
             {
                 // The Image holds the file open while it is displayed.
-                Image bitxmap;
+                Image bitmap;
                 try
                 {
-                    bitxmap = Image.FromFile(ofd.FileName);
+                    bitmap = Image.FromFile(ofd.FileName);
                 }
                 catch (OutOfMemoryException)
                 {
@@ -108,7 +108,7 @@ namespace WindowsFormsApp2
                     return;
                 }
                 pictureBox1.Image?.Dispose();
-                pictureBox1.Image = bitxmap;
+                pictureBox1.Image = bitmap;
 
                 imagePath = ofd.FileName;
 
@@ -131,9 +131,9 @@ namespace WindowsFormsApp2
                 MessageBox.Show("전차(폴더)를 선택해주세요");
                 return;
             }
-            string[] deletefile = Directory.GetFiles(folderPath);
-            foreach (string a in deletefile)
-                File.Delete(a);
+            string[] files = Directory.GetFiles(folderPath);
+            foreach (string file in files)
+                File.Delete(file);
 
             MessageBox.Show("삭제 완료");
         }
